@@ -1,0 +1,17 @@
+using Comum.Data.VO;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace Comum.Data.Contracts
+{
+    [Serializable]
+    [DataContract(Namespace = "")]
+    [XmlRoot(ElementName = "d_cnv01_tab_korus", Namespace = "")]
+    public class ConvenioKorusList
+    {
+        [XmlElement(ElementName = "d_cnv01_tab_korus_row", Namespace = "")]
+        public List<ConvenioKorusVO> ListDeConvenios { get; set; }
+    }
+}

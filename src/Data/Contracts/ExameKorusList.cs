@@ -1,0 +1,17 @@
+using Comum.Data.VO;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+
+namespace Comum.Data.Contracts
+{
+    [Serializable]
+    [DataContract(Namespace = "")]
+    [XmlRoot(ElementName = "d_smk01_tab_korus", Namespace = "")]
+    public class ExameKorusList
+    {
+        [XmlElement(ElementName = "d_smk01_tab_korus_row", Namespace = "")]
+        public List<ExameKorusVO> ListDeExames { get; set; }
+    }
+}
