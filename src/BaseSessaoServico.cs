@@ -24,7 +24,7 @@ namespace Comum
       _interop.InvokePB(MethodBase.GetCurrentMethod().Name);
 
       string erro = _interop.Get("erro");
-      if (!string.IsNullOrEmpty(erro)) throw new SmartExcecao(_interop.Get("codErro"), erro);
+      if (!string.IsNullOrEmpty(erro)) throw new SmartExcecao(_interop.Get("CodErro"), erro);
 
       return new SessaoModel { Token = _interop.Get("token"), TokenRenew = _interop.Get("token_renew") };
     }

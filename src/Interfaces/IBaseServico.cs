@@ -1,0 +1,6 @@
+namespace Comum.Interfaces
+{
+    public interface IBaseServico
+    {
+    }
+}
