@@ -22,12 +22,12 @@ namespace Comum
             }
             else
             {
-                // A given name that File.Exists finds throws ARQDUP; otherwise "laudo.pdf" becomes
-                // C:\Smart\temp\LAUDO.PDF.
+                // "laudo.pdf" becomes C:\Smart\temp\LAUDO.PDF, and a name already in that folder
+                // throws ARQDUP.
+                arquivo = @"C:\Smart\temp\" + arquivo.ToUpper();
+
                 if (File.Exists(arquivo))
                     throw new SmartExcecao("ARQDUP", "Nome do arquivo já existe no servidor");
-
-                arquivo = @"C:\Smart\temp\" + arquivo.ToUpper();
             }
 
             return arquivo;

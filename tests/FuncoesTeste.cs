@@ -17,12 +17,13 @@ namespace Comum.Testes
             public string Nome { get; set; }
             public Cliente Cliente { get; set; }
             public Item[] Itens { get; set; }
+            public int[] Qtds { get; set; }
         }
 
         [Fact]
         public void ToDictionary_PlanoOuComChavesPontuadas()
         {
-            var pedido = new Pedido { Nome = "A", Cliente = new Cliente { Nome = "B" }, Itens = new[] { new Item { Cod = "1" }, new Item { Cod = "2" } } };
+            var pedido = new Pedido { Nome = "A", Cliente = new Cliente { Nome = "B" }, Itens = new[] { new Item { Cod = "1" }, new Item { Cod = "2" } }, Qtds = new[] { 3 } };
 
             var plano = pedido.ToDictionary();
             Assert.Equal("A", plano["Nome"]);
@@ -31,7 +32,7 @@ namespace Comum.Testes
             var complexo = pedido.ToDictionary(true);
             Assert.Equal(new Dictionary<string, object>
             {
-                { "Pedido.Nome", "A" }, { "Cliente.Nome", "B" }, { "Itens1.Itens.length", 2 }, { "Itens1.Cod", "1" }, { "Itens2.Cod", "2" }
+                { "Pedido.Nome", "A" }, { "Cliente.Nome", "B" }, { "Itens1.Itens.length", 2 }, { "Itens1.Cod", "1" }, { "Itens2.Cod", "2" }, { "Qtds1.Qtds.length", 1 }, { "Qtds1", 3 }
             }, complexo);
         }
 
@@ -41,10 +42,12 @@ namespace Comum.Testes
             Assert.Equal(@"C:\Smart\temp\LAUDO.PDF", Funcoes.GerarNomeArquivo("laudo.pdf"));
             Assert.StartsWith(@"C:\Smart\temp\Velvibex", Funcoes.GerarNomeArquivo());
 
-            var existente = Path.GetTempFileName();
+            // Off Windows this path is a plain file name in the working directory.
+            var existente = @"C:\Smart\temp\EXISTENTE.PDF";
+            File.WriteAllText(existente, "");
             try
             {
-                Assert.Equal("ARQDUP", Assert.Throws<SmartExcecao>(() => Funcoes.GerarNomeArquivo(existente)).CodErro);
+                Assert.Equal("ARQDUP", Assert.Throws<SmartExcecao>(() => Funcoes.GerarNomeArquivo("existente.pdf")).CodErro);
             }
             finally
             {

@@ -110,6 +110,9 @@ namespace Comum.Testes
             Assert.False(convenios.Single().bloqueado);
             Assert.False(convenios.Single().particular);
 
+            var paciente = new PacienteKorusConverter().ParseList(new[] { new PacienteKorusVO { PacCelular = "", PacFone = " " } }.ToList()).Single();
+            Assert.Equal(0, paciente.celular);
+            Assert.Equal(0, paciente.telefone);
             Assert.Empty(new PacienteKorusConverter().ParseList((System.Collections.Generic.List<PacienteKorusVO>)null));
         }
     }

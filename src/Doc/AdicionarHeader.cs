@@ -37,7 +37,7 @@ namespace Comum.Doc
                     Required = true,
                     Schema = new OpenApiSchema
                     {
-                        Type = "String",
+                        Type = "string",
                         Default = new OpenApiString("Bearer ")
                     }
                 });

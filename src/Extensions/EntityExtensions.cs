@@ -42,7 +42,7 @@ namespace Comum.Extensions
             {
                 if (prop.PropertyType.IsArray)
                 {
-                    var arr = ((object[])prop.GetValue(entity));
+                    var arr = (prop.GetValue(entity) as Array)?.Cast<object>().ToArray();
 
                     if (arr != null)
                     {
@@ -56,7 +56,10 @@ namespace Comum.Extensions
 
                             var item = arr[i];
 
-                            foreach (var kvp in item.ToComplexDictionary(key_aux))
+                            // A value or string item has no properties to flatten, so it is kept
+                            // whole under its own key.
+                            if (item is ValueType || item is string) complex.Add(key_aux, item);
+                            else foreach (var kvp in item.ToComplexDictionary(key_aux))
                             {
                                 complex.Add(kvp.Key, kvp.Value);
                             }

@@ -18,7 +18,7 @@ namespace Comum.Data.Data.Converters
                 altura = origin.PacAlt,
                 bairro = origin.PacComp,
                 bloqueado = origin.PacProntStatus == "I" ? true : false,
-                celular = Convert.ToInt32(origin.PacCelular),
+                celular = string.IsNullOrWhiteSpace(origin.PacCelular) ? 0 : Convert.ToInt32(origin.PacCelular),
                 cep = origin.PacCep,
                 cidade = origin.PacCid,
                 codigoConvenio = origin.PacCnv,
@@ -36,7 +36,7 @@ namespace Comum.Data.Data.Converters
                 peso = origin.PacPeso,
                 rg = origin.PacNumRg,
                 sexo = origin.PacSexo == "M" ? 1 : 2,
-                telefone = Convert.ToInt32(origin.PacFone),
+                telefone = string.IsNullOrWhiteSpace(origin.PacFone) ? 0 : Convert.ToInt32(origin.PacFone),
                 titularResponsavel = origin.PacTit,
                 uf = origin.PacUf
             };
