@@ -23,7 +23,7 @@ namespace Comum
       // changes what the bridge is asked to run.
       _interop.InvokePB(MethodBase.GetCurrentMethod().Name);
 
-      string erro = _interop.Get("erro");
+      string erro = _interop.Get(Constantes.ERRO);
       if (!string.IsNullOrEmpty(erro)) throw new SmartExcecao(_interop.Get("CodErro"), erro);
 
       return new SessaoModel { Token = _interop.Get("token"), TokenRenew = _interop.Get("token_renew") };

@@ -28,7 +28,7 @@ namespace Comum
             this.objeto = objeto;
             // These are the default library and application, used when only the object name is
             // given.
-            objInvoke = new Invoke(this.objeto, "webservices.pbd", "webservices11.ucom_invoke_function");
+            objInvoke = new Invoke(this.objeto, Constantes.BIBLIOTECA, Constantes.APPLICATION);
         }
 
         public InteropPB(string objeto, string biblioteca, string application)
@@ -43,7 +43,7 @@ namespace Comum
            bool complexModel = false
         )
         {
-            objInvoke.Add("metodo", metodo);
+            objInvoke.Add(Constantes.METODO, metodo);
 
             if (model != null)
             {
@@ -67,7 +67,7 @@ namespace Comum
             if (validarErro)
             {
                 var codErro = objInvoke.Get("CodErro");
-                var erro = objInvoke.Get("erro");
+                var erro = objInvoke.Get(Constantes.ERRO);
 
                 if (!string.IsNullOrEmpty(erro)) throw new SmartExcecao(codErro, erro);
             }
